@@ -14,6 +14,14 @@ namespace HqlExample.Domain.Base
             return Equals(other);
         }
 
+        public virtual bool Equals(EntityBase<T> other)
+        {
+            if (ReferenceEquals(this, other))
+                return true;
+
+            return other != null && !IsTransient() && Object.Equals(ID, other.ID);
+        }
+
         protected bool IsTransient()
         {
             return Object.Equals(ID,default(T));
