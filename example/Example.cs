@@ -1,5 +1,5 @@
 // Imports the Configuration that ConfigurationExporter exports through MEF and prints the SQL Server schema it makes.
-#:project ../001_NHibernate/src/source/Db/NHibernate/HqlExample.NHibernate.csproj
+#:project ../src/HqlExample.NHibernate/HqlExample.NHibernate.csproj
 using System.ComponentModel.Composition.Hosting;
 using HqlExample.NHibernate;
 using NHibernate.Cfg;
